@@ -1,0 +1,117 @@
+public sealed partial class DropDownLabel : System.Windows.Forms.Label
+{
+    /// <summary>
+    /// Label drawn as a rounded drop-down that opens a context menu of its items below itself.
+    /// </summary>
+    private readonly System.Windows.Forms.ContextMenuStrip menu = new System.Windows.Forms.ContextMenuStrip();
+    private bool isHovered;
+    private System.EventHandler selectionChanged;
+    /// <summary>
+    /// -1 means nothing is selected.
+    /// </summary>
+    private int selectedIndex = -1;
+    private readonly System.Collections.Generic.List<string> items = new System.Collections.Generic.List<string>();
+    private System.Func<string, string> formatter;
+    private System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(32, 68, 135);
+    private System.Drawing.Color backColor = System.Drawing.Color.FromArgb(10, 21, 42);
+    private System.Drawing.Color hoverColor = System.Drawing.Color.FromArgb(20, 42, 84);
+    private int cornerRadius = 8;
+    public DropDownLabel()
+    {
+        this.DoubleBuffered = true;
+        this.AutoSize = false;
+        this.Cursor = System.Windows.Forms.Cursors.Hand;
+        this.ForeColor = System.Drawing.Color.Gainsboro;
+        // The 9.75 size here is the base that OnPaint divides by to get its scale.
+        this.Font = new System.Drawing.Font(ResourceLookup.GetString(-1977121361), 9.75f, System.Drawing.FontStyle.Bold);
+        base.Padding = new System.Windows.Forms.Padding(10, 0, 22, 0);
+        TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        MenuStyler.ApplyFont(menu, this.Font);
+        menu.Font = this.Font;
+        base.MouseEnter += new System.EventHandler(this.OnHoverEnter);
+        base.MouseLeave += new System.EventHandler(OnHoverLeave);
+    }
+    protected override void OnClick(System.EventArgs e)
+    {
+        base.OnClick(e);
+        // An empty menu is never shown; the font is applied again because it may have changed
+        // since construction.
+        if (menu.Items.Count > 0)
+        {
+            MenuStyler.ApplyFont(menu, this.Font);
+            menu.Show(this, new System.Drawing.Point(0, base.Height));
+        }
+    }
+    protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+    {
+        base.OnPaint(e);
+        e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+        // At 9.75 pt the scale is 1; at 13 pt it is about 1.33, so the text left edge becomes
+        // round(13.3) = 13.
+        float scale = this.Font.Size / 9.75f;
+        System.Drawing.Drawing2D.GraphicsPath path;
+        int arrowHalfHeight, arrowX;
+        System.Drawing.SolidBrush backBrush;
+        int arrowY, arrowHalfWidth;
+        System.Drawing.Pen borderPen;
+        System.Drawing.SolidBrush arrowBrush;
+        // The floors keep the text and arrow legible when small fonts give a scale below 1.
+        int textLeft = System.Math.Max(8, (int)System.Math.Round(10f * scale));
+        int textMargin = System.Math.Max(20, (int)System.Math.Round(28f * scale));
+        arrowHalfWidth = System.Math.Max(2, (int)System.Math.Round(3f * scale));
+        arrowHalfHeight = System.Math.Max(2, (int)System.Math.Round(2f * scale));
+        int arrowOffset = System.Math.Max(6, (int)System.Math.Round(11f * scale));
+        // Offset by 1 and shrunk by 2 so the 1.6-wide border stays inside the control.
+        path = CreateRoundedPath(new System.Drawing.RectangleF(1f, 1f, base.Width - 2, base.Height - 2), GetCornerRadius());
+        try
+        {
+            backBrush = new System.Drawing.SolidBrush(isHovered ? GetHoverColor() : GetBackColor());
+            try
+            {
+                borderPen = new System.Drawing.Pen(GetBorderColor(), 1.6f);
+                try
+                {
+                    e.Graphics.FillPath(backBrush, path);
+                    e.Graphics.DrawPath(borderPen, path);
+                    // The right margin keeps text clear of the arrow, which sits arrowOffset from
+                    // the right edge.
+                    System.Windows.Forms.TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new System.Drawing.Rectangle(textLeft, 0, base.Width - textMargin, base.Height), this.ForeColor, System.Windows.Forms.TextFormatFlags.LeftAndRightPadding | System.Windows.Forms.TextFormatFlags.VerticalCenter);
+                    arrowX = base.Width - arrowOffset;
+                    arrowY = base.Height / 2;
+                    // The two top corners and the lower tip make a downward-pointing triangle
+                    // centred vertically.
+                    System.Drawing.Point leftPoint = new System.Drawing.Point(arrowX - arrowHalfWidth, arrowY - arrowHalfHeight);
+                    System.Drawing.Point rightPoint = new System.Drawing.Point(arrowX + arrowHalfWidth, arrowY - arrowHalfHeight);
+                    System.Drawing.Point tipPoint = new System.Drawing.Point(arrowX, arrowY + arrowHalfHeight);
+                    arrowBrush = new System.Drawing.SolidBrush(this.ForeColor);
+                    try
+                    {
+                        e.Graphics.FillPolygon(arrowBrush, new[] { leftPoint, rightPoint, tipPoint });
+                    }
+                    finally
+                    {
+                        ((System.IDisposable)arrowBrush).Dispose();
+                    }
+                }
+                finally
+                {
+                    ((System.IDisposable)borderPen).Dispose();
+                }
+            }
+            finally
+            {
+                if (backBrush != null)
+                {
+                    ((System.IDisposable)backBrush).Dispose();
+                }
+            }
+        }
+        finally
+        {
+            if (path != null)
+            {
+                path.Dispose();
+            }
+        }
+    }
+}

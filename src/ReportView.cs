@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+public sealed partial class ReportView : UserControl
+{
+    private StageCatalog.SurfaceType cl_curve;
+    private double altitude;
+    private ChartForm mainForm;
+    private System.ComponentModel.IContainer components;
+    private Label label1;
+    private Label label2;
+    private Button button1;
+    public ValueSpinner PrimaryChart;
+    public ValueSpinner SecondaryChart;
+    private LinkLabel linkLabel1;
+    private Label label3;
+
+    public ReportView(ChartForm _mainForm)
+    {
+        // Designer controls must exist before Initialize runs, so this order matters.
+        InitializeComponent();
+        Initialize(_mainForm);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        // components stays null when the designer added no components, so it is checked before
+        // disposal.
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

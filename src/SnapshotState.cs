@@ -1,0 +1,15 @@
+public sealed partial class SnapshotState
+{
+    private double firstValue;
+    private double secondValue;
+    private double thirdValue;
+    private double fourthValue;
+
+    /// <summary>
+    /// The four values are joined with text from ResourceLookup, in fixed first-to-fourth order.
+    /// </summary>
+    public override string ToString()
+    {
+        return $"{ResourceLookup.GetString(-1977122257)}{FirstValue()}{ResourceLookup.GetString(-1977121314)}{SecondValue()}{ResourceLookup.GetString(-1977121340)}{ThirdValue()}{ResourceLookup.GetString(-1977121294)}{FourthValue()}";
+    }
+}

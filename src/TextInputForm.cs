@@ -1,0 +1,37 @@
+public sealed partial class TextInputForm : System.Windows.Forms.Form
+{
+    public bool Confirmed;
+    private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.TextBox textBox;
+    private System.Windows.Forms.Button okButton;
+    public double scaleFactor = 1d;
+    /// <summary>
+    /// Hides Form.Text, so this field does not set the window title.
+    /// </summary>
+    public new string Text = string.Empty;
+    private readonly System.Collections.Generic.HashSet<System.Windows.Forms.Button> styledButtons = new System.Collections.Generic.HashSet<System.Windows.Forms.Button>();
+    public TextInputForm(string text)
+    {
+        InitializeComponent();
+        this.ApplyTheme();
+        // Scaling works as in ChartForm: the ratio of 96 to the DPI, applied only when it is not
+        // 1.
+        scaleFactor = 96f / base.CreateGraphics().DpiX;
+        if (scaleFactor != 1d)
+        {
+            StringPairTables.ScaleControl(this, scaleFactor);
+            StringPairTables.ForEachControl(this, this.StyleControl);
+        }
+        textBox.Text = text;
+        // Work that needs the visible form is deferred to the Shown event.
+        base.Shown += new System.EventHandler(OnFormShown);
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

@@ -1,3 +1,5 @@
+using System.Linq;
+
 public sealed partial class ChartForm : System.Windows.Forms.Form
 {
     /// <summary>
@@ -9,7 +11,7 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     public double step;
     public bool isLoaded;
     private System.Windows.Forms.DataVisualization.Charting.Series profileSeries;
-    private EditorPanel activeEditor;
+    internal EditorPanel activeEditor;
     private System.Drawing.Font labelFont;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.DataVisualization.Charting.Chart chart;
@@ -110,5 +112,115 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+    /// <summary>
+    /// The font that rows added later take.
+    /// </summary>
+    public System.Drawing.Font ComboFont { get; private set; }
+    private bool dragging;
+    private void ApplyTheme()
+    {
+        chart.BackColor = StringPairTables.BackgroundColor;
+        StringPairTables.ApplyTheme(this, this.StyleControl);
+    }
+    /// <summary>
+    /// Each ComboBox is shown through one DropDownLabel in its place, which writes its selection
+    /// back to the hidden combo; called again after scaling, it brings the label up to date.
+    /// </summary>
+    private void StyleControl(System.Windows.Forms.Control control)
+    {
+        StringPairTables.StyleControl(control, styledButtons);
+        if (control is System.Windows.Forms.ComboBox combo)
+        {
+            if (!comboLabels.TryGetValue(combo, out DropDownLabel label))
+            {
+                label = new DropDownLabel { Formatter = item => item.Replace('_', ' ') };
+                label.SetItems(combo.Items.Cast<object>().Select(item => item.ToString()));
+                label.SelectedIndex = combo.SelectedIndex;
+                label.SelectionChanged += (sender, e) => combo.SelectedIndex = label.SelectedIndex;
+                combo.Parent.Controls.Add(label);
+                combo.Visible = false;
+                comboLabels.Add(combo, label);
+            }
+            label.Bounds = combo.Bounds;
+            label.Font = combo.Font;
+        }
+    }
+    /// <summary>
+    /// samples keeps one altitude a distance; the series shows them in distance order. A profile
+    /// with no points leaves the chart empty.
+    /// </summary>
+    public void LoadProfile(System.Collections.Generic.List<Measurement> profile)
+    {
+        samples = new System.Collections.Generic.Dictionary<double, double>();
+        foreach (Measurement measurement in profile)
+        {
+            samples[measurement.GetDistance()] = measurement.GetAltitude();
+        }
+        profileSeries.Points.Clear();
+        isLoaded = samples.Count > 0;
+        if (isLoaded)
+        {
+            double[] distances = samples.Keys.OrderBy(distance => distance).ToArray();
+            minimum = distances[0];
+            maximum = distances[distances.Length - 1];
+            step = distances.Length > 1 ? distances[1] - distances[0] : 0d;
+            foreach (double distance in distances)
+            {
+                profileSeries.Points.AddXY(distance, samples[distance]);
+            }
+            chart.ChartAreas[0].AxisX.Minimum = minimum;
+            chart.ChartAreas[0].AxisX.Maximum = maximum;
+        }
+        chart.Invalidate();
+    }
+    private double DistanceAt(int x)
+    {
+        return System.Math.Max(minimum, System.Math.Min(maximum, chart.ChartAreas[0].AxisX.PixelPositionToValue(x)));
+    }
+    private void OnChartMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+    {
+        dragging = isLoaded && activeEditor != null && e.Button == System.Windows.Forms.MouseButtons.Left;
+    }
+    private void OnChartMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+    {
+        if (dragging && isLoaded && activeEditor != null)
+        {
+            activeEditor.ChartView.Value = (decimal)DistanceAt(e.X);
+        }
+    }
+    private void OnChartMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+    {
+        dragging = false;
+    }
+    private void OnChartMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    {
+        if (isLoaded && activeEditor != null)
+        {
+            activeEditor.ChartView.Value = (decimal)DistanceAt(e.X);
+            activeEditor = null;
+            dragging = false;
+        }
+    }
+    private void button1_Click(object sender, System.EventArgs e)
+    {
+        EditorPanel editor = new EditorPanel(this);
+        editor.SetKind((StageCatalog.CheckpointKind)comboBox6.SelectedIndex);
+        StringPairTables.ForEachControl(editor, this.StyleControl);
+        LeftPanel.Controls.Add(editor);
+    }
+    private void button2_Click(object sender, System.EventArgs e)
+    {
+        ReportView view = new ReportView(this);
+        view.SetSurface((StageCatalog.SurfaceType)comboBox7.SelectedIndex);
+        StringPairTables.ForEachControl(view, this.StyleControl);
+        RightPanel.Controls.Add(view);
+    }
+    private void button3_Click(object sender, System.EventArgs e)
+    {
+        using (FolderScanForm scanForm = new FolderScanForm())
+        {
+            scanForm.ShowDialog(this);
+        }
     }
 }

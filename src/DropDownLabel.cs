@@ -28,6 +28,7 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
         TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         MenuStyler.ApplyFont(menu, this.Font);
         menu.Font = this.Font;
+        menu.Renderer = new DarkToolStripRenderer();
         base.MouseEnter += new System.EventHandler(this.OnHoverEnter);
         base.MouseLeave += new System.EventHandler(OnHoverLeave);
     }
@@ -113,5 +114,64 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
                 path.Dispose();
             }
         }
+    }
+    public System.Func<string, string> Formatter
+    {
+        get { return formatter; }
+        set { formatter = value; }
+    }
+    public event System.EventHandler SelectionChanged
+    {
+        add { selectionChanged += value; }
+        remove { selectionChanged -= value; }
+    }
+    /// <summary>
+    /// The label's text is the selected item through the formatter.
+    /// </summary>
+    public int SelectedIndex
+    {
+        get { return selectedIndex; }
+        set
+        {
+            selectedIndex = value;
+            this.Text = value >= 0 && value < items.Count ? Format(items[value]) : string.Empty;
+            selectionChanged?.Invoke(this, System.EventArgs.Empty);
+        }
+    }
+    /// <summary>
+    /// One menu item an item, each selecting its own index.
+    /// </summary>
+    public void SetItems(System.Collections.Generic.IEnumerable<string> values)
+    {
+        items.Clear();
+        menu.Items.Clear();
+        foreach (string value in values)
+        {
+            int index = items.Count;
+            items.Add(value);
+            menu.Items.Add(Format(value), null, (sender, e) => SelectedIndex = index);
+        }
+    }
+    private string Format(string item)
+    {
+        return formatter == null ? item : formatter(item);
+    }
+    private void OnHoverEnter(object sender, System.EventArgs e)
+    {
+        isHovered = true;
+        Invalidate();
+    }
+    private void OnHoverLeave(object sender, System.EventArgs e)
+    {
+        isHovered = false;
+        Invalidate();
+    }
+    private int GetCornerRadius() { return cornerRadius; }
+    private System.Drawing.Color GetBackColor() { return backColor; }
+    private System.Drawing.Color GetHoverColor() { return hoverColor; }
+    private System.Drawing.Color GetBorderColor() { return borderColor; }
+    private static System.Drawing.Drawing2D.GraphicsPath CreateRoundedPath(System.Drawing.RectangleF bounds, int radius)
+    {
+        return RoundedPanel.CreateRoundedPath(bounds, radius);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -31,5 +32,53 @@ public sealed partial class EditorPanel : UserControl
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    public void SetKind(StageCatalog.CheckpointKind kind)
+    {
+        cl_curve = kind;
+        label1.Text = kind.ToString();
+    }
+
+    private void Initialize(ChartForm _mainForm)
+    {
+        mainForm = _mainForm;
+        Font = mainForm.ComboFont;
+        ChartView.Minimum = (decimal)mainForm.minimum;
+        ChartView.Maximum = (decimal)mainForm.maximum;
+        ChartView.Increment = (decimal)mainForm.step;
+        ChartView.DecimalPlaces = 2;
+        ChartView.ValueChanged += (sender, e) => UpdateAltitude();
+        button1.Click += (sender, e) => mainForm.activeEditor = this;
+        linkLabel1.LinkClicked += (sender, e) => Rename();
+        UpdateAltitude();
+    }
+
+    /// <summary>
+    /// The altitude of the sample nearest to the row's distance.
+    /// </summary>
+    private void UpdateAltitude()
+    {
+        if (mainForm.isLoaded)
+        {
+            double distance = (double)ChartView.Value;
+            altitude = mainForm.samples.OrderBy(sample => System.Math.Abs(sample.Key - distance)).First().Value;
+            label2.Text = altitude + " m";
+        }
+    }
+
+    /// <summary>
+    /// A confirmed text that isn't empty becomes the checkpoint's name.
+    /// </summary>
+    private void Rename()
+    {
+        using (TextInputForm input = new TextInputForm(linkLabel1.Text))
+        {
+            input.ShowDialog(this);
+            if (input.Confirmed && input.Text.Length > 0)
+            {
+                linkLabel1.Text = input.Text;
+            }
+        }
     }
 }

@@ -31,7 +31,6 @@ public sealed partial class FolderScanForm : System.Windows.Forms.Form
         using (System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog())
         {
             dialog.Description = ResourceLookup.GetString(-1977113554);
-            dialog.UseDescriptionForTitle = true;
             dialog.ShowNewFolderButton = false;
             // A cancelled dialog or a blank path ends the scan before anything is touched.
             if (dialog.ShowDialog(this) != System.Windows.Forms.DialogResult.OK || string.IsNullOrWhiteSpace(dialog.SelectedPath))
@@ -86,6 +85,20 @@ public sealed partial class FolderScanForm : System.Windows.Forms.Form
             }
             scanButton.Enabled = true;
             System.Windows.Forms.MessageBox.Show(this, ResourceLookup.GetString(-1977112720) + succeeded + ResourceLookup.GetString(-1977112802) + failed, ResourceLookup.GetString(-1977112744), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
+    }
+    /// <summary>
+    /// True when the file reads as a profile with at least one point.
+    /// </summary>
+    private static bool ProcessFile(string path)
+    {
+        try
+        {
+            return StringPairTables.ReadProfile(path).Count > 0;
+        }
+        catch (System.Exception)
+        {
+            return false;
         }
     }
 }

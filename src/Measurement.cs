@@ -18,4 +18,9 @@ public sealed partial class Measurement
         SetDistance(distance);
         SetAltitude(altitude);
     }
+    public void SetSurface(StageCatalog.SurfaceType surface) { this.surface = surface; }
+    public void SetDistance(double distance) { this.distance = distance; }
+    public void SetAltitude(double altitude) { this.altitude = altitude; }
+    public double GetDistance() { return distance; }
+    public double GetAltitude() { return altitude; }
 }

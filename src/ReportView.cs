@@ -32,4 +32,28 @@ public sealed partial class ReportView : UserControl
         }
         base.Dispose(disposing);
     }
+
+    public void SetSurface(StageCatalog.SurfaceType surface)
+    {
+        cl_curve = surface;
+        label1.Text = surface.ToString();
+    }
+
+    /// <summary>
+    /// Start and end range over the profile, the start at its minimum and the end at its maximum.
+    /// </summary>
+    private void Initialize(ChartForm _mainForm)
+    {
+        mainForm = _mainForm;
+        Font = mainForm.ComboFont;
+        foreach (ValueSpinner spinner in new[] { PrimaryChart, SecondaryChart })
+        {
+            spinner.Minimum = (decimal)mainForm.minimum;
+            spinner.Maximum = (decimal)mainForm.maximum;
+            spinner.Increment = (decimal)mainForm.step;
+            spinner.DecimalPlaces = 2;
+        }
+        PrimaryChart.Value = (decimal)mainForm.minimum;
+        SecondaryChart.Value = (decimal)mainForm.maximum;
+    }
 }

@@ -65,4 +65,27 @@ public sealed partial class RoundedPanel : System.Windows.Forms.Panel
             }
         }
     }
+    private float GetBorderWidth() { return borderWidth; }
+    private int GetCornerRadius() { return cornerRadius; }
+    private System.Drawing.Color GetBorderColor() { return borderColor; }
+    /// <summary>
+    /// The rounded-rectangle path that RoundedPanel, DropDownLabel and ValueSpinner draw; the
+    /// corners shrink to fit bounds smaller than two radii.
+    /// </summary>
+    internal static System.Drawing.Drawing2D.GraphicsPath CreateRoundedPath(System.Drawing.RectangleF bounds, int radius)
+    {
+        float diameter = System.Math.Min(radius * 2f, System.Math.Min(bounds.Width, bounds.Height));
+        System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+        if (diameter <= 0f)
+        {
+            path.AddRectangle(bounds);
+            return path;
+        }
+        path.AddArc(bounds.X, bounds.Y, diameter, diameter, 180f, 90f);
+        path.AddArc(bounds.Right - diameter, bounds.Y, diameter, diameter, 270f, 90f);
+        path.AddArc(bounds.Right - diameter, bounds.Bottom - diameter, diameter, diameter, 0f, 90f);
+        path.AddArc(bounds.X, bounds.Bottom - diameter, diameter, diameter, 90f, 90f);
+        path.CloseFigure();
+        return path;
+    }
 }

@@ -19,4 +19,8 @@ public sealed partial class SettingsEntry
         Set(value);
         Set(flag);
     }
+
+    public void Set(StageCatalog.CheckpointKind kind) => this.kind = kind;
+    public void Set(double value) => this.value = value;
+    public void Set(bool flag) => this.flag = flag;
 }

@@ -34,4 +34,23 @@ public sealed partial class TextInputForm : System.Windows.Forms.Form
         }
         base.Dispose(disposing);
     }
+    private void ApplyTheme()
+    {
+        StringPairTables.ApplyTheme(this, this.StyleControl);
+    }
+    private void StyleControl(System.Windows.Forms.Control control)
+    {
+        StringPairTables.StyleControl(control, styledButtons);
+    }
+    private void OnFormShown(object sender, System.EventArgs e)
+    {
+        textBox.Focus();
+        textBox.SelectAll();
+    }
+    private void okButton_Click(object sender, System.EventArgs e)
+    {
+        Text = textBox.Text;
+        Confirmed = true;
+        Close();
+    }
 }

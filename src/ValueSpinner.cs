@@ -14,11 +14,10 @@ public sealed partial class ValueSpinner : UserControl
     private bool _pressed;
     private bool _focused;
     /// <summary>
-    /// Defaults start with minimum 100 above maximum 1, so any clamping must not assume minimum
-    /// &lt;= maximum.
+    /// Defaults run from minimum 1 to maximum 100.
     /// </summary>
-    private decimal _minimum = 100;
-    private decimal _maximum = 1;
+    private decimal _minimum = 1;
+    private decimal _maximum = 100;
     private int _decimalPlaces = 7;
     private Color _arrowColor = Color.FromArgb(32, 68, 135);
     private Color _panelColor = Color.FromArgb(10, 21, 42);
@@ -89,18 +88,17 @@ public sealed partial class ValueSpinner : UserControl
         Rectangle upBounds = UpButtonBounds();
         Rectangle downBounds = DownButtonBounds();
 
-        // Hover highlights only the up button and press only the down button, whichever button the
-        // pointer is over.
+        // Hover and press highlight the button that the pointer is over.
         if (_hovering)
         {
             using SolidBrush upHover = new(HoverColor());
-            e.Graphics.FillRectangle(upHover, upBounds);
+            e.Graphics.FillRectangle(upHover, _holdDirection > 0 ? upBounds : downBounds);
         }
 
         if (_pressed)
         {
             using SolidBrush downPress = new(HoverColor());
-            e.Graphics.FillRectangle(downPress, downBounds);
+            e.Graphics.FillRectangle(downPress, _holdDirection > 0 ? upBounds : downBounds);
         }
 
         using Pen separatorPen = new(Color.FromArgb(32, 68, 135), 1f);
@@ -129,4 +127,179 @@ public sealed partial class ValueSpinner : UserControl
             Invalidate();
         }
     }
+
+    public event EventHandler ValueChanged
+    {
+        add => _valueChanged += value;
+        remove => _valueChanged -= value;
+    }
+
+    /// <summary>
+    /// A typed number is kept within the range; text that isn't a number gives the last value.
+    /// </summary>
+    public decimal Value
+    {
+        get => decimal.TryParse(_textBox.Text, out decimal typed) ? Clamp(typed) : _holdValue;
+        set
+        {
+            _holdValue = value;
+            ApplyNumericFormat();
+        }
+    }
+
+    public decimal Minimum
+    {
+        get => _minimum;
+        set
+        {
+            _minimum = value;
+            Value = Value;
+        }
+    }
+
+    public decimal Maximum
+    {
+        get => _maximum;
+        set
+        {
+            _maximum = value;
+            Value = Value;
+        }
+    }
+
+    public int DecimalPlaces
+    {
+        get => _decimalPlaces;
+        set
+        {
+            _decimalPlaces = value;
+            ApplyNumericFormat();
+        }
+    }
+
+    /// <summary>
+    /// The step of the arrow buttons, the Up and Down keys and the mouse wheel.
+    /// </summary>
+    public decimal Increment
+    {
+        get => _holdStep;
+        set => _holdStep = value;
+    }
+
+    private decimal Clamp(decimal value) => Math.Min(Math.Max(value, _minimum), _maximum);
+
+    private void RaiseValueChanged() => _valueChanged?.Invoke(this, EventArgs.Empty);
+
+    private void ApplyNumericFormat()
+    {
+        _holdValue = Clamp(_holdValue);
+        _textBox.Text = _holdValue.ToString("F" + _decimalPlaces);
+    }
+
+    private void Step(int direction) => Value = Value + direction * Increment;
+
+    private Color FieldColor() => _inputColor;
+
+    private Color HoverColor() => _panelColor;
+
+    private Color AccentColor() => _arrowColor;
+
+    private int CornerRadius() => 6;
+
+    private static GraphicsPath RoundedRect(RectangleF bounds, int radius) => RoundedPanel.CreateRoundedPath(bounds, radius);
+
+    /// <summary>
+    /// The upper half of the button column at the right edge.
+    /// </summary>
+    private Rectangle UpButtonBounds() => new(Width - 19, 1, 18, Height / 2 - 1);
+
+    private Rectangle DownButtonBounds() => new(Width - 19, Height / 2 + 1, 18, Height - Height / 2 - 2);
+
+    private void DrawArrow(Graphics graphics, Rectangle bounds, bool up)
+    {
+        int x = bounds.Left + bounds.Width / 2;
+        int y = bounds.Top + bounds.Height / 2;
+        int tip = up ? -2 : 2;
+        using SolidBrush arrow = new(_arrowColor);
+        graphics.FillPolygon(arrow, new[] { new Point(x - 4, y - tip), new Point(x + 4, y - tip), new Point(x, y + tip) });
+    }
+
+    private void UpdateLayoutBounds()
+    {
+        _textBox.SetBounds(6, Math.Max(0, (Height - _textBox.Height) / 2), Math.Max(0, UpButtonBounds().Left - 8), _textBox.Height);
+    }
+
+    private void HandleTextBoxEnter(object sender, EventArgs e)
+    {
+        _focused = true;
+        Invalidate();
+    }
+
+    private void HandleTextBoxLeave(object sender, EventArgs e)
+    {
+        _focused = false;
+        Value = Value;
+        Invalidate();
+    }
+
+    private void HandleTextBoxKeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+        {
+            Step(e.KeyCode == Keys.Up ? 1 : -1);
+            e.SuppressKeyPress = true;
+        }
+    }
+
+    private void HandleTextBoxMouseWheel(object sender, MouseEventArgs e) => HandleMouseWheel(sender, e);
+
+    private void HandleMouseWheel(object sender, MouseEventArgs e) => Step(Math.Sign(e.Delta));
+
+    /// <summary>
+    /// _holdDirection is the button under the pointer: 1 up, -1 down, 0 neither.
+    /// </summary>
+    private void HandleMouseMove(object sender, MouseEventArgs e)
+    {
+        _holdDirection = UpButtonBounds().Contains(e.Location) ? 1 : DownButtonBounds().Contains(e.Location) ? -1 : 0;
+        _hovering = _holdDirection != 0;
+        Invalidate();
+    }
+
+    private void HandleMouseLeave(object sender, EventArgs e)
+    {
+        _hovering = false;
+        _pressed = false;
+        Invalidate();
+    }
+
+    private void HandleMouseDown(object sender, MouseEventArgs e)
+    {
+        HandleMouseMove(sender, e);
+        if (e.Button == MouseButtons.Left && _holdDirection != 0)
+        {
+            _pressed = true;
+            Step(_holdDirection);
+        }
+    }
+
+    protected override void OnMouseUp(MouseEventArgs e)
+    {
+        base.OnMouseUp(e);
+        _pressed = false;
+        Invalidate();
+    }
+
+    private void HandleResize(object sender, EventArgs e)
+    {
+        UpdateLayoutBounds();
+        Invalidate();
+    }
+
+    private void HandleFontChanged(object sender, EventArgs e)
+    {
+        _textBox.Font = Font;
+        UpdateLayoutBounds();
+    }
+
+    private void HandleForeColorChanged(object sender, EventArgs e) => _textBox.ForeColor = ForeColor;
 }

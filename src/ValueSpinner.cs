@@ -251,9 +251,18 @@ public sealed partial class ValueSpinner : UserControl
         }
     }
 
-    private void HandleTextBoxMouseWheel(object sender, MouseEventArgs e) => HandleMouseWheel(sender, e);
+    private void HandleTextBoxMouseWheel(object sender, MouseEventArgs e) => Step(Math.Sign(e.Delta));
 
-    private void HandleMouseWheel(object sender, MouseEventArgs e) => Step(Math.Sign(e.Delta));
+    /// <summary>
+    /// The wheel that the focused text box takes is passed on to this control too; it steps once.
+    /// </summary>
+    private void HandleMouseWheel(object sender, MouseEventArgs e)
+    {
+        if (!_textBox.Focused)
+        {
+            Step(Math.Sign(e.Delta));
+        }
+    }
 
     /// <summary>
     /// _holdDirection is the button under the pointer: 1 up, -1 down, 0 neither.

@@ -174,6 +174,17 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
         }
         chart.Invalidate();
     }
+    /// <summary>
+    /// A row's distance field ranges over the profile and steps by its first gap, in km with two
+    /// decimals.
+    /// </summary>
+    internal void FitToProfile(ValueSpinner spinner)
+    {
+        spinner.Minimum = (decimal)minimum;
+        spinner.Maximum = (decimal)maximum;
+        spinner.Increment = (decimal)step;
+        spinner.DecimalPlaces = 2;
+    }
     private double DistanceAt(int x)
     {
         return System.Math.Max(minimum, System.Math.Min(maximum, chart.ChartAreas[0].AxisX.PixelPositionToValue(x)));

@@ -44,10 +44,7 @@ public sealed partial class EditorPanel : UserControl
     {
         mainForm = _mainForm;
         Font = mainForm.ComboFont;
-        ChartView.Minimum = (decimal)mainForm.minimum;
-        ChartView.Maximum = (decimal)mainForm.maximum;
-        ChartView.Increment = (decimal)mainForm.step;
-        ChartView.DecimalPlaces = 2;
+        mainForm.FitToProfile(ChartView);
         ChartView.ValueChanged += (sender, e) => UpdateAltitude();
         button1.Click += (sender, e) => mainForm.activeEditor = this;
         linkLabel1.LinkClicked += (sender, e) => Rename();

@@ -46,13 +46,8 @@ public sealed partial class ReportView : UserControl
     {
         mainForm = _mainForm;
         Font = mainForm.ComboFont;
-        foreach (ValueSpinner spinner in new[] { PrimaryChart, SecondaryChart })
-        {
-            spinner.Minimum = (decimal)mainForm.minimum;
-            spinner.Maximum = (decimal)mainForm.maximum;
-            spinner.Increment = (decimal)mainForm.step;
-            spinner.DecimalPlaces = 2;
-        }
+        mainForm.FitToProfile(PrimaryChart);
+        mainForm.FitToProfile(SecondaryChart);
         PrimaryChart.Value = (decimal)mainForm.minimum;
         SecondaryChart.Value = (decimal)mainForm.maximum;
     }

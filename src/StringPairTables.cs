@@ -54,7 +54,7 @@ public static class StringPairTables
 
     /// <summary>
     /// Scales the bounds and fonts of control and all below it. Children go first, so a font
-    /// that a child only inherits is left to its parent.
+    /// that a child inherits is scaled once, before its parent's changes.
     /// </summary>
     public static void ScaleControl(Control control, double factor)
     {
@@ -62,10 +62,7 @@ public static class StringPairTables
         {
             ScaleControl(child, factor);
         }
-        if (control.Parent == null || !ReferenceEquals(control.Font, control.Parent.Font))
-        {
-            control.Font = new Font(control.Font.FontFamily, (float)(control.Font.Size * factor), control.Font.Style);
-        }
+        control.Font = new Font(control.Font.FontFamily, (float)(control.Font.Size * factor), control.Font.Style);
         Rectangle bounds = control.Bounds;
         control.Bounds = new Rectangle((int)Math.Round(bounds.X * factor), (int)Math.Round(bounds.Y * factor), (int)Math.Round(bounds.Width * factor), (int)Math.Round(bounds.Height * factor));
     }

@@ -85,7 +85,7 @@ public sealed class StageEditorTests : IDisposable
     [Fact]
     public void AProfileWithABadLineThrowsAndOneWithNoPointsLoadsNothing()
     {
-        File.WriteAllText(path, "1,100\n2;110\n");
+        File.WriteAllText(path, "1,100\n2,110,3\n");
         Assert.ThrowsAny<FormatException>(() => StringPairTables.ReadProfile(path));
         Start("\n");
         Assert.False(form.isLoaded);

@@ -37,10 +37,38 @@ public sealed class StageEditorTests : IDisposable
         return form;
     }
 
+    /// <summary>
+    /// Hands the open form of type T to answer once the message loop that shows it runs.
+    /// </summary>
+    private static void Answer<T>(Action<T> answer) where T : Form
+    {
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += (sender, e) =>
+        {
+            timer.Dispose();
+            answer(Application.OpenForms.OfType<T>().Single());
+        };
+        timer.Start();
+    }
+
     private EditorPanel AddCheckpoint()
     {
         Field<Button>(form, "button1").PerformClick();
         return form.LeftPanel.Controls.OfType<EditorPanel>().Last();
+    }
+
+    [Fact]
+    public void TheStartOpensTheMainWindowWithTheProfileGivenAsItsArgument()
+    {
+        File.WriteAllText(path, "0,100\n1,110\n");
+        bool loaded = false;
+        Answer<ChartForm>(started =>
+        {
+            loaded = started.isLoaded;
+            started.Close();
+        });
+        typeof(ChartForm).Assembly.EntryPoint.Invoke(null, new object[] { new[] { path } });
+        Assert.True(loaded);
     }
 
     [Fact]
@@ -130,15 +158,11 @@ public sealed class StageEditorTests : IDisposable
         LinkLabel link = Field<LinkLabel>(AddCheckpoint(), "linkLabel1");
         foreach (string typed in new[] { "Summit", string.Empty })
         {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (sender, e) =>
+            Answer<TextInputForm>(input =>
             {
-                timer.Dispose();
-                TextInputForm input = Application.OpenForms.OfType<TextInputForm>().Single();
                 Field<TextBox>(input, "textBox").Text = typed;
                 Field<Button>(input, "okButton").PerformClick();
-            };
-            timer.Start();
+            });
             Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
             Assert.Equal("Summit", link.Text);
         }

@@ -1,7 +1,8 @@
 // Stand-in for System.Windows.Forms.DataVisualization's chart, which Mono leaves unimplemented
 // (it throws NotImplementedException once a ChartArea is added). It has only the members that
-// the program calls: each series is drawn as a line across the client area, between the axes'
-// Minimum and Maximum (an unset axis spans the points), and PixelPositionToValue inverts that.
+// the program calls: each series is drawn as a light line across the client area, between the
+// axes' Minimum and Maximum (an unset axis spans the points), and PixelPositionToValue inverts
+// that.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -36,7 +37,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 PointF[] line = series.Points.Select(p => new PointF(
                     (float)((p.XValue - minX) / spanX * ClientSize.Width),
                     (float)((1 - (p.YValues[0] - minY) / spanY) * (ClientSize.Height - 1)))).ToArray();
-                using (Pen pen = new Pen(series.Color, 2f))
+                using (Pen pen = new Pen(Color.Gainsboro, 2f))
                 {
                     e.Graphics.DrawLines(pen, line);
                 }
@@ -117,7 +118,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Series
     {
         public SeriesChartType ChartType { get; set; }
-        public Color Color { get; set; } = Color.Gainsboro;
         public DataPointCollection Points { get; } = new DataPointCollection();
     }
 

@@ -195,7 +195,7 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     }
     private void OnChartMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        if (dragging && isLoaded && activeEditor != null)
+        if (dragging)
         {
             activeEditor.ChartView.Value = (decimal)DistanceAt(e.X);
         }

@@ -78,8 +78,11 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     {
         InitializeComponent();
         ApplyTheme();
-        // The Graphics from CreateGraphics is not disposed here; it is only read for DpiX.
-        scaleFactor = 96f / base.CreateGraphics().DpiX;
+        // The Graphics from CreateGraphics is only read for DpiX, then disposed.
+        using (System.Drawing.Graphics graphics = base.CreateGraphics())
+        {
+            scaleFactor = 96f / graphics.DpiX;
+        }
         // Scaling and restyling run only off 96 DPI, after the theme is applied, so styles are set
         // again on the resized controls.
         if (scaleFactor != 1d)

@@ -16,7 +16,10 @@ public sealed partial class TextInputForm : System.Windows.Forms.Form
         this.ApplyTheme();
         // Scaling works as in ChartForm: the ratio of 96 to the DPI, applied only when it is not
         // 1.
-        scaleFactor = 96f / base.CreateGraphics().DpiX;
+        using (System.Drawing.Graphics graphics = base.CreateGraphics())
+        {
+            scaleFactor = 96f / graphics.DpiX;
+        }
         if (scaleFactor != 1d)
         {
             StringPairTables.ScaleControl(this, scaleFactor);

@@ -209,6 +209,13 @@ public sealed class StageEditorTests : IDisposable
         Call(spinner, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, spinner.Width - 5, spinner.Height - 5, 0));
         Call(spinner, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, spinner.Width - 5, spinner.Height - 5, 0));
         Assert.Equal(4.5m, spinner.Value);
+        using Bitmap painted = new Bitmap(spinner.Width, spinner.Height);
+        using (Graphics graphics = Graphics.FromImage(painted))
+        {
+            Call(spinner, "OnPaint", new PaintEventArgs(graphics, spinner.ClientRectangle));
+        }
+        Assert.Equal(Color.FromArgb(20, 42, 84).ToArgb(), painted.GetPixel(spinner.Width - 17, 5).ToArgb());
+        Assert.Equal(Color.FromArgb(10, 21, 42).ToArgb(), painted.GetPixel(spinner.Width - 17, spinner.Height - 5).ToArgb());
         Call(spinner, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, spinner.Width - 5, 5, 0));
         Assert.Equal(5m, spinner.Value);
         Assert.Equal(4, changes);

@@ -87,8 +87,8 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
         // again on the resized controls.
         if (scaleFactor != 1d)
         {
-            StringPairTables.ScaleControl(this, scaleFactor);
-            StringPairTables.ForEachControl(this, this.StyleControl);
+            Globals.ScaleControl(this, scaleFactor);
+            Globals.ForEachControl(this, this.StyleControl);
             // The axis label font is rebuilt because chart fonts are not scaled with the controls;
             // its size is multiplied by the same factor.
             chart.ChartAreas[0].AxisX.LabelStyle.Font = new System.Drawing.Font(chart.ChartAreas[0].AxisX.LabelStyle.Font.FontFamily, (float)(chart.ChartAreas[0].AxisX.LabelStyle.Font.Size * scaleFactor), chart.ChartAreas[0].AxisX.LabelStyle.Font.Style);
@@ -101,11 +101,11 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
         chart.MouseMove += new System.Windows.Forms.MouseEventHandler(OnChartMouseMove);
         chart.MouseUp += new System.Windows.Forms.MouseEventHandler(OnChartMouseUp);
         chart.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseClick);
-        // A profile already held in StringPairTables is loaded at once, after the chart handlers
+        // A profile already held in Globals is loaded at once, after the chart handlers
         // are hooked up.
-        if (StringPairTables.CurrentProfile != null)
+        if (Globals.CurrentProfile != null)
         {
-            this.LoadProfile(StringPairTables.CurrentProfile);
+            this.LoadProfile(Globals.CurrentProfile);
         }
     }
     protected override void Dispose(bool disposing)
@@ -123,8 +123,8 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     private bool dragging;
     private void ApplyTheme()
     {
-        chart.BackColor = StringPairTables.BackgroundColor;
-        StringPairTables.ApplyTheme(this, this.StyleControl);
+        chart.BackColor = Globals.BackgroundColor;
+        Globals.ApplyTheme(this, this.StyleControl);
     }
     /// <summary>
     /// Each ComboBox is shown through one DropDownLabel in its place, which writes its selection
@@ -132,7 +132,7 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     /// </summary>
     private void StyleControl(System.Windows.Forms.Control control)
     {
-        StringPairTables.StyleControl(control, styledButtons);
+        Globals.StyleControl(control, styledButtons);
         if (control is System.Windows.Forms.ComboBox combo)
         {
             if (!comboLabels.TryGetValue(combo, out DropDownLabel label))
@@ -220,14 +220,14 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     {
         EditorPanel editor = new EditorPanel(this);
         editor.SetKind((StageCatalog.CheckpointKind)comboBox6.SelectedIndex);
-        StringPairTables.ForEachControl(editor, this.StyleControl);
+        Globals.ForEachControl(editor, this.StyleControl);
         LeftPanel.Controls.Add(editor);
     }
     private void button2_Click(object sender, System.EventArgs e)
     {
         ReportView view = new ReportView(this);
         view.SetSurface((StageCatalog.SurfaceType)comboBox7.SelectedIndex);
-        StringPairTables.ForEachControl(view, this.StyleControl);
+        Globals.ForEachControl(view, this.StyleControl);
         RightPanel.Controls.Add(view);
     }
     private void button3_Click(object sender, System.EventArgs e)

@@ -94,7 +94,7 @@ public sealed partial class FolderScanForm : System.Windows.Forms.Form
     {
         try
         {
-            return StringPairTables.ReadProfile(path).Count > 0;
+            return Globals.ReadProfile(path).Count > 0;
         }
         catch (System.Exception)
         {

@@ -9,7 +9,7 @@ internal static class Program
         System.Windows.Forms.Application.EnableVisualStyles();
         if (args.Length > 0)
         {
-            StringPairTables.CurrentProfile = StringPairTables.ReadProfile(args[0]);
+            Globals.CurrentProfile = Globals.ReadProfile(args[0]);
         }
         System.Windows.Forms.Application.Run(new ChartForm());
     }

@@ -22,8 +22,8 @@ public sealed partial class TextInputForm : System.Windows.Forms.Form
         }
         if (scaleFactor != 1d)
         {
-            StringPairTables.ScaleControl(this, scaleFactor);
-            StringPairTables.ForEachControl(this, this.StyleControl);
+            Globals.ScaleControl(this, scaleFactor);
+            Globals.ForEachControl(this, this.StyleControl);
         }
         textBox.Text = text;
         // Work that needs the visible form is deferred to the Shown event.
@@ -39,11 +39,11 @@ public sealed partial class TextInputForm : System.Windows.Forms.Form
     }
     private void ApplyTheme()
     {
-        StringPairTables.ApplyTheme(this, this.StyleControl);
+        Globals.ApplyTheme(this, this.StyleControl);
     }
     private void StyleControl(System.Windows.Forms.Control control)
     {
-        StringPairTables.StyleControl(control, styledButtons);
+        Globals.StyleControl(control, styledButtons);
     }
     private void OnFormShown(object sender, System.EventArgs e)
     {

@@ -17,7 +17,7 @@ public sealed class StageEditorTests : IDisposable
     public void Dispose()
     {
         form?.Dispose();
-        StringPairTables.CurrentProfile = null;
+        Globals.CurrentProfile = null;
         File.Delete(path);
     }
 
@@ -31,7 +31,7 @@ public sealed class StageEditorTests : IDisposable
     private ChartForm Start(string profile)
     {
         File.WriteAllText(path, profile);
-        StringPairTables.CurrentProfile = StringPairTables.ReadProfile(path);
+        Globals.CurrentProfile = Globals.ReadProfile(path);
         form = new ChartForm();
         form.Show();
         return form;
@@ -93,7 +93,7 @@ public sealed class StageEditorTests : IDisposable
         using Panel panel = new Panel { Bounds = new Rectangle(10, 20, 100, 40), Font = new Font(FontFamily.GenericSansSerif, 10f) };
         Label inner = new Label { Bounds = new Rectangle(4, 6, 50, 20) };
         panel.Controls.Add(inner);
-        StringPairTables.ScaleControl(panel, 0.5);
+        Globals.ScaleControl(panel, 0.5);
         Assert.Equal(new Rectangle(5, 10, 50, 20), panel.Bounds);
         Assert.Equal(new Rectangle(2, 3, 25, 10), inner.Bounds);
         Assert.Equal(5f, inner.Font.Size);
@@ -114,7 +114,7 @@ public sealed class StageEditorTests : IDisposable
     public void AProfileWithABadLineThrowsAndOneWithNoPointsLoadsNothing()
     {
         File.WriteAllText(path, "1,100\n2,110,3\n");
-        Assert.ThrowsAny<FormatException>(() => StringPairTables.ReadProfile(path));
+        Assert.ThrowsAny<FormatException>(() => Globals.ReadProfile(path));
         Start("\n");
         Assert.False(form.isLoaded);
     }

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// The profile that the program holds, how a profile file is read, and the walking, scaling and
 /// styling of controls that the forms share.
 /// </summary>
-public static class StringPairTables
+public static class Globals
 {
     public static readonly Color BackgroundColor = Color.FromArgb(10, 21, 42);
     public static readonly Color FieldColor = Color.FromArgb(20, 42, 84);

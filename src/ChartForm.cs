@@ -200,7 +200,7 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     {
         if (dragging)
         {
-            activeEditor.ChartView.Value = (decimal)DistanceAt(e.X);
+            activeEditor.DistanceSpinner.Value = (decimal)DistanceAt(e.X);
         }
     }
     private void OnChartMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -211,7 +211,7 @@ public sealed partial class ChartForm : System.Windows.Forms.Form
     {
         if (isLoaded && activeEditor != null)
         {
-            activeEditor.ChartView.Value = (decimal)DistanceAt(e.X);
+            activeEditor.DistanceSpinner.Value = (decimal)DistanceAt(e.X);
             activeEditor = null;
             dragging = false;
         }

@@ -4,7 +4,7 @@ partial class EditorPanel
     {
         this.label1 = new System.Windows.Forms.Label();
         this.linkLabel1 = new System.Windows.Forms.LinkLabel();
-        this.ChartView = new ValueSpinner();
+        this.DistanceSpinner = new ValueSpinner();
         this.label2 = new System.Windows.Forms.Label();
         this.button1 = new System.Windows.Forms.Button();
         this.SuspendLayout();
@@ -18,10 +18,10 @@ partial class EditorPanel
         this.linkLabel1.Name = "linkLabel1";
         this.linkLabel1.Size = new System.Drawing.Size(258, 18);
         this.linkLabel1.Text = "Checkpoint";
-        // ChartView
-        this.ChartView.Location = new System.Drawing.Point(6, 48);
-        this.ChartView.Name = "ChartView";
-        this.ChartView.Size = new System.Drawing.Size(90, 25);
+        // DistanceSpinner
+        this.DistanceSpinner.Location = new System.Drawing.Point(6, 48);
+        this.DistanceSpinner.Name = "DistanceSpinner";
+        this.DistanceSpinner.Size = new System.Drawing.Size(90, 25);
         // label2
         this.label2.Location = new System.Drawing.Point(102, 52);
         this.label2.Name = "label2";
@@ -34,7 +34,7 @@ partial class EditorPanel
         // EditorPanel
         this.Controls.Add(this.label1);
         this.Controls.Add(this.linkLabel1);
-        this.Controls.Add(this.ChartView);
+        this.Controls.Add(this.DistanceSpinner);
         this.Controls.Add(this.label2);
         this.Controls.Add(this.button1);
         this.Name = "EditorPanel";

@@ -4,13 +4,13 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 public sealed partial class EditorPanel : UserControl
 {
-    private StageCatalog.CheckpointKind cl_curve;
+    private StageCatalog.CheckpointKind kind;
     private double altitude;
     private ChartForm mainForm;
     private System.ComponentModel.IContainer components;
     private Label label1;
     private Button button1;
-    public ValueSpinner ChartView;
+    public ValueSpinner DistanceSpinner;
     private LinkLabel linkLabel1;
     private Label label2;
 
@@ -36,7 +36,7 @@ public sealed partial class EditorPanel : UserControl
 
     public void SetKind(StageCatalog.CheckpointKind kind)
     {
-        cl_curve = kind;
+        this.kind = kind;
         label1.Text = kind.ToString();
     }
 
@@ -44,8 +44,8 @@ public sealed partial class EditorPanel : UserControl
     {
         mainForm = _mainForm;
         Font = mainForm.ComboFont;
-        mainForm.FitToProfile(ChartView);
-        ChartView.ValueChanged += (sender, e) => UpdateAltitude();
+        mainForm.FitToProfile(DistanceSpinner);
+        DistanceSpinner.ValueChanged += (sender, e) => UpdateAltitude();
         button1.Click += (sender, e) => mainForm.activeEditor = this;
         linkLabel1.LinkClicked += (sender, e) => Rename();
         UpdateAltitude();
@@ -58,7 +58,7 @@ public sealed partial class EditorPanel : UserControl
     {
         if (mainForm.isLoaded)
         {
-            double distance = (double)ChartView.Value;
+            double distance = (double)DistanceSpinner.Value;
             altitude = mainForm.samples.OrderBy(sample => System.Math.Abs(sample.Key - distance)).First().Value;
             label2.Text = altitude + " m";
         }

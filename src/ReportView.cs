@@ -3,15 +3,15 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 public sealed partial class ReportView : UserControl
 {
-    private StageCatalog.SurfaceType cl_curve;
+    private StageCatalog.SurfaceType surface;
     private double altitude;
     private ChartForm mainForm;
     private System.ComponentModel.IContainer components;
     private Label label1;
     private Label label2;
     private Button button1;
-    public ValueSpinner PrimaryChart;
-    public ValueSpinner SecondaryChart;
+    public ValueSpinner StartSpinner;
+    public ValueSpinner EndSpinner;
     private LinkLabel linkLabel1;
     private Label label3;
 
@@ -35,7 +35,7 @@ public sealed partial class ReportView : UserControl
 
     public void SetSurface(StageCatalog.SurfaceType surface)
     {
-        cl_curve = surface;
+        this.surface = surface;
         label1.Text = surface.ToString();
     }
 
@@ -46,9 +46,9 @@ public sealed partial class ReportView : UserControl
     {
         mainForm = _mainForm;
         Font = mainForm.ComboFont;
-        mainForm.FitToProfile(PrimaryChart);
-        mainForm.FitToProfile(SecondaryChart);
-        PrimaryChart.Value = (decimal)mainForm.minimum;
-        SecondaryChart.Value = (decimal)mainForm.maximum;
+        mainForm.FitToProfile(StartSpinner);
+        mainForm.FitToProfile(EndSpinner);
+        StartSpinner.Value = (decimal)mainForm.minimum;
+        EndSpinner.Value = (decimal)mainForm.maximum;
     }
 }

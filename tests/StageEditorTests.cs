@@ -127,7 +127,7 @@ public sealed class StageEditorTests : IDisposable
         Field<Button>(row, "button1").PerformClick();
         Chart chart = Field<Chart>(form, "chart");
         Call(chart, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, chart.ClientSize.Width * 3 / 5, 10, 0));
-        Assert.InRange(row.ChartView.Value, 1.15m, 1.25m);
+        Assert.InRange(row.DistanceSpinner.Value, 1.15m, 1.25m);
         Assert.Equal(200d, Field<double>(row, "altitude"));
         Assert.Null(Field<EditorPanel>(form, "activeEditor"));
     }
@@ -141,14 +141,14 @@ public sealed class StageEditorTests : IDisposable
         MouseEventArgs atEnd = new MouseEventArgs(MouseButtons.Left, 1, chart.ClientSize.Width + 50, 10, 0);
         Call(chart, "OnMouseDown", atEnd);
         Call(chart, "OnMouseMove", atEnd);
-        Assert.Equal(1m, row.ChartView.Value);
+        Assert.Equal(1m, row.DistanceSpinner.Value);
         Field<Button>(row, "button1").PerformClick();
         Call(chart, "OnMouseDown", atEnd);
         Call(chart, "OnMouseMove", atEnd);
-        Assert.Equal(10m, row.ChartView.Value);
+        Assert.Equal(10m, row.DistanceSpinner.Value);
         Call(chart, "OnMouseUp", atEnd);
         Call(chart, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 10, 0));
-        Assert.Equal(10m, row.ChartView.Value);
+        Assert.Equal(10m, row.DistanceSpinner.Value);
     }
 
     [Fact]
@@ -176,10 +176,10 @@ public sealed class StageEditorTests : IDisposable
         Field<Button>(form, "button2").PerformClick();
         ReportView row = form.RightPanel.Controls.OfType<ReportView>().Single();
         Assert.Equal(StageCatalog.SurfaceType.Gravel_Light.ToString(), Field<Label>(row, "label1").Text);
-        Assert.Equal(10m, row.PrimaryChart.Value);
-        Assert.Equal(15m, row.SecondaryChart.Value);
-        Field<TextBox>(row.SecondaryChart, "_textBox").Text = "99";
-        Assert.Equal(15m, row.SecondaryChart.Value);
+        Assert.Equal(10m, row.StartSpinner.Value);
+        Assert.Equal(15m, row.EndSpinner.Value);
+        Field<TextBox>(row.EndSpinner, "_textBox").Text = "99";
+        Assert.Equal(15m, row.EndSpinner.Value);
     }
 
     [Fact]

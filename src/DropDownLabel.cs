@@ -63,7 +63,7 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
         arrowHalfHeight = System.Math.Max(2, (int)System.Math.Round(2f * scale));
         int arrowOffset = System.Math.Max(6, (int)System.Math.Round(11f * scale));
         // Offset by 1 and shrunk by 2 so the 1.6-wide border stays inside the control.
-        path = CreateRoundedPath(new System.Drawing.RectangleF(1f, 1f, base.Width - 2, base.Height - 2), GetCornerRadius());
+        path = RoundedPanel.CreateRoundedPath(new System.Drawing.RectangleF(1f, 1f, base.Width - 2, base.Height - 2), GetCornerRadius());
         try
         {
             backBrush = new System.Drawing.SolidBrush(isHovered ? GetHoverColor() : GetBackColor());
@@ -170,8 +170,4 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
     private System.Drawing.Color GetBackColor() { return backColor; }
     private System.Drawing.Color GetHoverColor() { return hoverColor; }
     private System.Drawing.Color GetBorderColor() { return borderColor; }
-    private static System.Drawing.Drawing2D.GraphicsPath CreateRoundedPath(System.Drawing.RectangleF bounds, int radius)
-    {
-        return RoundedPanel.CreateRoundedPath(bounds, radius);
-    }
 }

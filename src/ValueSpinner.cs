@@ -22,9 +22,9 @@ public sealed partial class ValueSpinner : UserControl
     private Color _arrowColor = Color.FromArgb(32, 68, 135);
     private Color _panelColor = Color.FromArgb(10, 21, 42);
     private Color _inputColor = Color.FromArgb(20, 42, 84);
-    private decimal _holdValue;
-    private int _holdDirection;
-    private decimal _holdStep;
+    private decimal _value;
+    private int _pointerDirection;
+    private decimal _increment;
     private EventHandler? _valueChanged;
 
     public ValueSpinner()
@@ -81,7 +81,7 @@ public sealed partial class ValueSpinner : UserControl
         e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
         e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
 
-        using GraphicsPath outer = RoundedRect(new RectangleF(0.5f, 0.5f, Width - 1f, Height - 1f), CornerRadius());
+        using GraphicsPath outer = RoundedPanel.CreateRoundedPath(new RectangleF(0.5f, 0.5f, Width - 1f, Height - 1f), CornerRadius());
         using SolidBrush background = new(FieldColor());
         e.Graphics.FillPath(background, outer);
 
@@ -91,14 +91,14 @@ public sealed partial class ValueSpinner : UserControl
         // Hover and press highlight the button that the pointer is over.
         if (_hovering)
         {
-            using SolidBrush upHover = new(HoverColor());
-            e.Graphics.FillRectangle(upHover, _holdDirection > 0 ? upBounds : downBounds);
+            using SolidBrush hoverBrush = new(HoverColor());
+            e.Graphics.FillRectangle(hoverBrush, _pointerDirection > 0 ? upBounds : downBounds);
         }
 
         if (_pressed)
         {
-            using SolidBrush downPress = new(HoverColor());
-            e.Graphics.FillRectangle(downPress, _holdDirection > 0 ? upBounds : downBounds);
+            using SolidBrush pressBrush = new(HoverColor());
+            e.Graphics.FillRectangle(pressBrush, _pointerDirection > 0 ? upBounds : downBounds);
         }
 
         using Pen separatorPen = new(Color.FromArgb(32, 68, 135), 1f);
@@ -139,10 +139,10 @@ public sealed partial class ValueSpinner : UserControl
     /// </summary>
     public decimal Value
     {
-        get => decimal.TryParse(_textBox.Text, out decimal typed) ? Clamp(typed) : _holdValue;
+        get => decimal.TryParse(_textBox.Text, out decimal typed) ? Clamp(typed) : _value;
         set
         {
-            _holdValue = value;
+            _value = value;
             ApplyNumericFormat();
         }
     }
@@ -182,8 +182,8 @@ public sealed partial class ValueSpinner : UserControl
     /// </summary>
     public decimal Increment
     {
-        get => _holdStep;
-        set => _holdStep = value;
+        get => _increment;
+        set => _increment = value;
     }
 
     private decimal Clamp(decimal value) => Math.Min(Math.Max(value, _minimum), _maximum);
@@ -192,8 +192,8 @@ public sealed partial class ValueSpinner : UserControl
 
     private void ApplyNumericFormat()
     {
-        _holdValue = Clamp(_holdValue);
-        _textBox.Text = _holdValue.ToString("F" + _decimalPlaces);
+        _value = Clamp(_value);
+        _textBox.Text = _value.ToString("F" + _decimalPlaces);
     }
 
     private void Step(int direction) => Value = Value + direction * Increment;
@@ -205,8 +205,6 @@ public sealed partial class ValueSpinner : UserControl
     private Color AccentColor() => _arrowColor;
 
     private int CornerRadius() => 6;
-
-    private static GraphicsPath RoundedRect(RectangleF bounds, int radius) => RoundedPanel.CreateRoundedPath(bounds, radius);
 
     /// <summary>
     /// The upper half of the button column at the right edge.
@@ -265,12 +263,12 @@ public sealed partial class ValueSpinner : UserControl
     }
 
     /// <summary>
-    /// _holdDirection is the button under the pointer: 1 up, -1 down, 0 neither.
+    /// _pointerDirection is the button under the pointer: 1 up, -1 down, 0 neither.
     /// </summary>
     private void HandleMouseMove(object sender, MouseEventArgs e)
     {
-        _holdDirection = UpButtonBounds().Contains(e.Location) ? 1 : DownButtonBounds().Contains(e.Location) ? -1 : 0;
-        _hovering = _holdDirection != 0;
+        _pointerDirection = UpButtonBounds().Contains(e.Location) ? 1 : DownButtonBounds().Contains(e.Location) ? -1 : 0;
+        _hovering = _pointerDirection != 0;
         Invalidate();
     }
 
@@ -284,10 +282,10 @@ public sealed partial class ValueSpinner : UserControl
     private void HandleMouseDown(object sender, MouseEventArgs e)
     {
         HandleMouseMove(sender, e);
-        if (e.Button == MouseButtons.Left && _holdDirection != 0)
+        if (e.Button == MouseButtons.Left && _pointerDirection != 0)
         {
             _pressed = true;
-            Step(_holdDirection);
+            Step(_pointerDirection);
         }
     }
 

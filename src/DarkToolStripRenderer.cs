@@ -24,7 +24,7 @@ public sealed class DarkToolStripRenderer : System.Windows.Forms.ToolStripProfes
         }
         finally
         {
-            ((System.IDisposable)brush).Dispose();
+            brush.Dispose();
         }
     }
     protected override void OnRenderImageMargin(System.Windows.Forms.ToolStripRenderEventArgs e)
@@ -36,7 +36,7 @@ public sealed class DarkToolStripRenderer : System.Windows.Forms.ToolStripProfes
         }
         finally
         {
-            ((System.IDisposable)brush).Dispose();
+            brush.Dispose();
         }
     }
     protected override void OnRenderMenuItemBackground(System.Windows.Forms.ToolStripItemRenderEventArgs e)
@@ -61,7 +61,7 @@ public sealed class DarkToolStripRenderer : System.Windows.Forms.ToolStripProfes
         }
         finally
         {
-            ((System.IDisposable)pen).Dispose();
+            pen.Dispose();
         }
     }
     protected override void OnRenderItemText(System.Windows.Forms.ToolStripItemTextRenderEventArgs e)

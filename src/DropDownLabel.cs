@@ -50,26 +50,20 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
         // At 9.75 pt the scale is 1; at 13 pt it is about 1.33, so the text left edge becomes
         // round(13.3) = 13.
         float scale = this.Font.Size / 9.75f;
-        System.Drawing.Drawing2D.GraphicsPath path;
-        int arrowHalfHeight, arrowX;
-        System.Drawing.SolidBrush backBrush;
-        int arrowY, arrowHalfWidth;
-        System.Drawing.Pen borderPen;
-        System.Drawing.SolidBrush arrowBrush;
         // The floors keep the text and arrow legible when small fonts give a scale below 1.
         int textLeft = System.Math.Max(8, (int)System.Math.Round(10f * scale));
         int textMargin = System.Math.Max(20, (int)System.Math.Round(28f * scale));
-        arrowHalfWidth = System.Math.Max(2, (int)System.Math.Round(3f * scale));
-        arrowHalfHeight = System.Math.Max(2, (int)System.Math.Round(2f * scale));
+        int arrowHalfWidth = System.Math.Max(2, (int)System.Math.Round(3f * scale));
+        int arrowHalfHeight = System.Math.Max(2, (int)System.Math.Round(2f * scale));
         int arrowOffset = System.Math.Max(6, (int)System.Math.Round(11f * scale));
         // Offset by 1 and shrunk by 2 so the 1.6-wide border stays inside the control.
-        path = RoundedPanel.CreateRoundedPath(new System.Drawing.RectangleF(1f, 1f, base.Width - 2, base.Height - 2), GetCornerRadius());
+        System.Drawing.Drawing2D.GraphicsPath path = RoundedPanel.CreateRoundedPath(new System.Drawing.RectangleF(1f, 1f, base.Width - 2, base.Height - 2), GetCornerRadius());
         try
         {
-            backBrush = new System.Drawing.SolidBrush(isHovered ? GetHoverColor() : GetBackColor());
+            System.Drawing.SolidBrush backBrush = new System.Drawing.SolidBrush(isHovered ? GetHoverColor() : GetBackColor());
             try
             {
-                borderPen = new System.Drawing.Pen(GetBorderColor(), 1.6f);
+                System.Drawing.Pen borderPen = new System.Drawing.Pen(GetBorderColor(), 1.6f);
                 try
                 {
                     e.Graphics.FillPath(backBrush, path);
@@ -77,33 +71,33 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
                     // The right margin keeps text clear of the arrow, which sits arrowOffset from
                     // the right edge.
                     System.Windows.Forms.TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new System.Drawing.Rectangle(textLeft, 0, base.Width - textMargin, base.Height), this.ForeColor, System.Windows.Forms.TextFormatFlags.LeftAndRightPadding | System.Windows.Forms.TextFormatFlags.VerticalCenter);
-                    arrowX = base.Width - arrowOffset;
-                    arrowY = base.Height / 2;
+                    int arrowX = base.Width - arrowOffset;
+                    int arrowY = base.Height / 2;
                     // The two top corners and the lower tip make a downward-pointing triangle
                     // centred vertically.
                     System.Drawing.Point leftPoint = new System.Drawing.Point(arrowX - arrowHalfWidth, arrowY - arrowHalfHeight);
                     System.Drawing.Point rightPoint = new System.Drawing.Point(arrowX + arrowHalfWidth, arrowY - arrowHalfHeight);
                     System.Drawing.Point tipPoint = new System.Drawing.Point(arrowX, arrowY + arrowHalfHeight);
-                    arrowBrush = new System.Drawing.SolidBrush(this.ForeColor);
+                    System.Drawing.SolidBrush arrowBrush = new System.Drawing.SolidBrush(this.ForeColor);
                     try
                     {
                         e.Graphics.FillPolygon(arrowBrush, new[] { leftPoint, rightPoint, tipPoint });
                     }
                     finally
                     {
-                        ((System.IDisposable)arrowBrush).Dispose();
+                        arrowBrush.Dispose();
                     }
                 }
                 finally
                 {
-                    ((System.IDisposable)borderPen).Dispose();
+                    borderPen.Dispose();
                 }
             }
             finally
             {
                 if (backBrush != null)
                 {
-                    ((System.IDisposable)backBrush).Dispose();
+                    backBrush.Dispose();
                 }
             }
         }

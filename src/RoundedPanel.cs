@@ -17,11 +17,10 @@ public sealed partial class RoundedPanel : System.Windows.Forms.Panel
         base.OnPaint(e);
         e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
         e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-        float inset;
         // The pen is at least 0.5 wide; with the default 1.6 the inset is 0.8 + 0.5 = 1.3 pixels,
         // which keeps the antialiased edge inside the control.
         float penWidth = System.Math.Max(0.5f, GetBorderWidth());
-        inset = penWidth / 2f + 0.5f;
+        float inset = penWidth / 2f + 0.5f;
         // The extra 1 subtracted from width and height keeps the right and bottom edges visible;
         // on a 100x40 panel with the default width the rectangle is 1.3,1.3 at 96.4x36.4.
         System.Drawing.RectangleF bounds = new System.Drawing.RectangleF(inset, inset, base.Width - inset * 2f - 1f, base.Height - inset * 2f - 1f);
@@ -54,7 +53,7 @@ public sealed partial class RoundedPanel : System.Windows.Forms.Panel
             }
             finally
             {
-                ((System.IDisposable)fillBrush).Dispose();
+                fillBrush.Dispose();
             }
         }
         finally

@@ -9,9 +9,9 @@ public sealed class DarkToolStripRenderer : System.Windows.Forms.ToolStripProfes
     /// the overrides below paint the main surfaces themselves.
     /// </summary>
     public DarkToolStripRenderer() : base(new System.Windows.Forms.ToolStripProfessionalRenderer().ColorTable) { }
-    private static readonly System.Drawing.Color backgroundColor = System.Drawing.Color.FromArgb(10, 21, 42);
-    private static readonly System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(32, 68, 135);
-    private static readonly System.Drawing.Color selectedColor = System.Drawing.Color.FromArgb(20, 42, 84);
+    private static readonly System.Drawing.Color backgroundColor = Globals.BackgroundColor;
+    private static readonly System.Drawing.Color borderColor = Globals.BorderColor;
+    private static readonly System.Drawing.Color selectedColor = Globals.FieldColor;
     protected override void OnRenderToolStripBackground(System.Windows.Forms.ToolStripRenderEventArgs e)
     {
         // Antialiasing is set here on the shared Graphics, so it stays on for the item rendering

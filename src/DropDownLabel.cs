@@ -12,9 +12,9 @@ public sealed partial class DropDownLabel : System.Windows.Forms.Label
     private int selectedIndex = -1;
     private readonly System.Collections.Generic.List<string> items = new System.Collections.Generic.List<string>();
     private System.Func<string, string> formatter;
-    private System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(32, 68, 135);
-    private System.Drawing.Color backColor = System.Drawing.Color.FromArgb(10, 21, 42);
-    private System.Drawing.Color hoverColor = System.Drawing.Color.FromArgb(20, 42, 84);
+    private System.Drawing.Color borderColor = Globals.BorderColor;
+    private System.Drawing.Color backColor = Globals.BackgroundColor;
+    private System.Drawing.Color hoverColor = Globals.FieldColor;
     private int cornerRadius = 8;
     public DropDownLabel()
     {

@@ -5,11 +5,11 @@ public sealed partial class RoundedPanel : System.Windows.Forms.Panel
     /// </summary>
     private int cornerRadius = 10;
     private float borderWidth = 1.6f;
-    private System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(32, 68, 135);
+    private System.Drawing.Color borderColor = Globals.BorderColor;
     public RoundedPanel()
     {
         this.DoubleBuffered = true;
-        this.BackColor = System.Drawing.Color.FromArgb(10, 21, 42);
+        this.BackColor = Globals.BackgroundColor;
         base.Padding = new System.Windows.Forms.Padding(8, 4, 8, 4);
     }
     protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)

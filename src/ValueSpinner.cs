@@ -19,9 +19,9 @@ public sealed partial class ValueSpinner : UserControl
     private decimal _minimum = 1;
     private decimal _maximum = 100;
     private int _decimalPlaces = 7;
-    private Color _arrowColor = Color.FromArgb(32, 68, 135);
-    private Color _panelColor = Color.FromArgb(10, 21, 42);
-    private Color _inputColor = Color.FromArgb(20, 42, 84);
+    private Color _arrowColor = Globals.BorderColor;
+    private Color _panelColor = Globals.BackgroundColor;
+    private Color _inputColor = Globals.FieldColor;
     private decimal _value;
     private int _pointerDirection;
     private decimal _increment;
@@ -101,7 +101,7 @@ public sealed partial class ValueSpinner : UserControl
             e.Graphics.FillRectangle(pressBrush, _pointerDirection > 0 ? upBounds : downBounds);
         }
 
-        using Pen separatorPen = new(Color.FromArgb(32, 68, 135), 1f);
+        using Pen separatorPen = new(AccentColor(), 1f);
         int separatorX = upBounds.Left;
         e.Graphics.DrawLine(separatorPen, separatorX, 2, separatorX, Height - 3);
         // Horizontal line at half height splits the button column into up and down halves.

@@ -1,8 +1,8 @@
+/// <summary>
+/// Label drawn as a rounded drop-down that opens a context menu of its items below itself.
+/// </summary>
 public sealed partial class DropDownLabel : System.Windows.Forms.Label
 {
-    /// <summary>
-    /// Label drawn as a rounded drop-down that opens a context menu of its items below itself.
-    /// </summary>
     private readonly System.Windows.Forms.ContextMenuStrip menu = new System.Windows.Forms.ContextMenuStrip();
     private bool isHovered;
     private System.EventHandler selectionChanged;

@@ -1,8 +1,8 @@
+/// <summary>
+/// Panel that paints a filled rounded rectangle with an inset border in the dark theme.
+/// </summary>
 public sealed partial class RoundedPanel : System.Windows.Forms.Panel
 {
-    /// <summary>
-    /// Panel that paints a filled rounded rectangle with an inset border in the dark theme.
-    /// </summary>
     private int cornerRadius = 10;
     private float borderWidth = 1.6f;
     private System.Drawing.Color borderColor = Globals.BorderColor;
